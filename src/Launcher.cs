@@ -39,9 +39,13 @@ namespace MWLLLauncher
 
         public void LaunchDedicatedServer()
         {
-            var config = GameConfiguration.Load();
-            var ServerExePath = config.SixtyFourBitMode ? PathConfig.Bin64ServerExecutablePath : PathConfig.Bin32ServerExecutablePath;
+            var config = ServerConfiguration.Load();
+            var ServerExePath = config.Use64BitMode ? PathConfig.Bin64ServerExecutablePath : PathConfig.Bin32ServerExecutablePath;
             var Args = string.Format("-root \"{0}\" -mod MWLL", Path.GetDirectoryName(PathConfig.ServerConfigFilePath));
+
+            if (config.UseDirectX9)
+                Args += " -dx9";
+
             Utils.StartProcess(ServerExePath, Args);
         }
     }
