@@ -13,7 +13,7 @@ namespace MWLLLauncher.Configuration
     public class LevelRotationConfiguration
     {
         /// <summary>The rotation's entries, in rotation order.</summary>
-        public List<LevelDto> Levels { get; private set; } = new List<LevelDto>();
+        public List<LevelDto> Levels { get; } = new List<LevelDto>();
 
         public static LevelRotationConfiguration Load()
         {
