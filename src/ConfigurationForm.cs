@@ -92,7 +92,7 @@ namespace MWLLLauncher
         {
             if (!Directory.Exists(Path.GetDirectoryName(PathConfig.UserConfigPath)))
             {
-                Directory.CreateDirectory(PathConfig.UserConfigPath);
+                Directory.CreateDirectory(Path.GetDirectoryName(PathConfig.UserConfigPath));
             }
             Utils.StartProcess(Configuration.PathConfiguration.Load().ActionMapperPath, "");
         }

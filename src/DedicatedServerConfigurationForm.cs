@@ -92,10 +92,9 @@ namespace MWLLLauncher
                     else
                     {
                         // This is the fallback when the stored rule is a key rather than a compact
-                        // display name. It returns the matching key. If nothing matches, First
-                        // throws, the catch below swallows it, and the entry is left out of the
-                        // view.
-                        alias = inverseGameRules.Where(kvp => kvp.Value.ToLower().Equals(level.GameRules.ToLower())).Select(kvp => kvp.Value).First();
+                        // display name. It returns the matching key. If nothing matches, the stored
+                        // rule is shown as it is, so the view keeps one item for each level.
+                        alias = inverseGameRules.Where(kvp => kvp.Value.ToLower().Equals(level.GameRules.ToLower())).Select(kvp => kvp.Value).DefaultIfEmpty(level.GameRules).First();
                     }
                     // Only the part after the last "/" is shown, so "a/b/c" displays as "c". A
                     // name with no "/" gives LastIndexOf -1, and +1 makes it 0, so the whole name
@@ -288,7 +287,9 @@ namespace MWLLLauncher
             if (MapRotationView.SelectedIndices.Cast<object>().Select(index => LevelRotationConfig.Levels[(int)index].Name).Distinct().Count() != 1)
             {
                 downloadUrlTextbox.Enabled = false;
+                downloadUrlTextbox.TextChanged -= MapSettingsChanged;
                 downloadUrlTextbox.Text = String.Empty;
+                downloadUrlTextbox.TextChanged += MapSettingsChanged;
             }
         }
 

@@ -13,6 +13,7 @@ namespace MWLLLauncher
             proc.StartInfo.WorkingDirectory = Path.GetDirectoryName(exePath);
             proc.StartInfo.Arguments = args;
             proc.Start();
+            proc.Dispose();
         }
     }
 }

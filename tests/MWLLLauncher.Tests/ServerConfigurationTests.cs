@@ -50,6 +50,34 @@ namespace MWLLLauncher.Tests
         }
 
         [Fact]
+        public void RotationViewShowsEveryStoredEntryAndKeepsTheirDownloadUrls()
+        {
+            var paths = TestGame.Reset();
+            Directory.CreateDirectory(paths.ServerConfigPath);
+            var rotation = LevelRotationConfiguration.Load();
+            rotation.Levels.Add(new LevelDto() { Name = "Multiplayer/XX/Echo", GameRules = "Unknown" });
+            rotation.Levels.Add(new LevelDto() { Name = "Multiplayer/TA/Alpha", GameRules = "TeamAction", MapDownloadUrl = "http://example.org/maps" });
+            rotation.Levels.Add(new LevelDto() { Name = "Multiplayer/TC/Charlie", GameRules = "TerrainControl", MapDownloadUrl = "http://example.org/maps" });
+            rotation.Save();
+            using (var form = new DedicatedServerConfigurationForm())
+            {
+                form.Show();
+                var view = TestGame.Control<ListView>(form, "MapRotationView");
+                Assert.Equal(new[] { "[Unknown] Echo", "[TA] Alpha", "[TC] Charlie" }, view.Items.Cast<ListViewItem>().Select(item => item.Text));
+                view.Items[1].Selected = true;
+                view.Items[2].Selected = true;
+                Assert.Equal(String.Empty, TestGame.Control<TextBox>(form, "downloadUrlTextbox").Text);
+                view.Items[2].Selected = false;
+                TestGame.Click(form, "removeFromRotationButton_Click");
+                TestGame.Click(form, "okButton_Click");
+            }
+
+            var levels = LevelRotationConfiguration.Load().Levels;
+            Assert.Equal(new[] { "Multiplayer/XX/Echo", "Multiplayer/TC/Charlie" }, levels.Select(level => level.Name));
+            Assert.Equal(new[] { null, "http://example.org/maps" }, levels.Select(level => level.MapDownloadUrl));
+        }
+
+        [Fact]
         public void ServerSettingsAreSavedInServerCfgAndLoadedBack()
         {
             var paths = TestGame.Reset();
