@@ -58,7 +58,7 @@ namespace MWLLLauncher
             this.allMapsView = new System.Windows.Forms.ListView();
             this.MapName = new System.Windows.Forms.ColumnHeader();
             this.MapRotationView = new System.Windows.Forms.ListView();
-            this.MapName2 = new System.Windows.Forms.ColumnHeader();
+            this.RotationMapName = new System.Windows.Forms.ColumnHeader();
             this.removeFromRotationButton = new System.Windows.Forms.Button();
             this.addToRotationButton = new System.Windows.Forms.Button();
             this.RotationLabel = new System.Windows.Forms.Label();
@@ -95,7 +95,7 @@ namespace MWLLLauncher
             this.httpServerPasswordLabel = new System.Windows.Forms.Label();
             this.httpServerPortLabel = new System.Windows.Forms.Label();
             this.httpServerPortTextBox = new System.Windows.Forms.TextBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.debugLoggingGroupBox = new System.Windows.Forms.GroupBox();
             this.dedicatedServerConfigurationTabs.SuspendLayout();
             this.mapRotationTab.SuspendLayout();
             this.mapSettingsGroupBox.SuspendLayout();
@@ -105,7 +105,7 @@ namespace MWLLLauncher
             this.serverSettingsGroupBox.SuspendLayout();
             this.advancedSettingsTab.SuspendLayout();
             this.remoteManagementGroupBox.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.debugLoggingGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // okButton
@@ -411,7 +411,7 @@ namespace MWLLLauncher
             // MapRotationView
             // 
             this.MapRotationView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.MapName2});
+            this.RotationMapName});
             this.MapRotationView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             this.MapRotationView.HideSelection = false;
             this.MapRotationView.Location = new System.Drawing.Point(182, 25);
@@ -422,10 +422,10 @@ namespace MWLLLauncher
             this.MapRotationView.View = System.Windows.Forms.View.Details;
             this.MapRotationView.SelectedIndexChanged += new System.EventHandler(this.MapRotationView_SelectedIndexChanged);
             // 
-            // MapName2
+            // RotationMapName
             // 
-            this.MapName2.Text = "MapName2";
-            this.MapName2.Width = 164;
+            this.RotationMapName.Text = "RotationMapName";
+            this.RotationMapName.Width = 164;
             // 
             // removeFromRotationButton
             // 
@@ -690,7 +690,7 @@ namespace MWLLLauncher
             // 
             // advancedSettingsTab
             // 
-            this.advancedSettingsTab.Controls.Add(this.groupBox1);
+            this.advancedSettingsTab.Controls.Add(this.debugLoggingGroupBox);
             this.advancedSettingsTab.Controls.Add(this.remoteManagementGroupBox);
             this.advancedSettingsTab.Location = new System.Drawing.Point(4, 22);
             this.advancedSettingsTab.Name = "advancedSettingsTab";
@@ -796,17 +796,17 @@ namespace MWLLLauncher
             this.httpServerPortTextBox.TabIndex = 2;
             this.httpServerPortTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBoxIntegerValueKeyPress);
             // 
-            // groupBox1
+            // debugLoggingGroupBox
             // 
-            this.groupBox1.Controls.Add(this.debugLevelComboBox);
-            this.groupBox1.Controls.Add(this.logLevelLabel);
-            this.groupBox1.Controls.Add(this.enableDebugModeCheckBox);
-            this.groupBox1.Location = new System.Drawing.Point(6, 131);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(397, 77);
-            this.groupBox1.TabIndex = 11;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Debug logging";
+            this.debugLoggingGroupBox.Controls.Add(this.debugLevelComboBox);
+            this.debugLoggingGroupBox.Controls.Add(this.logLevelLabel);
+            this.debugLoggingGroupBox.Controls.Add(this.enableDebugModeCheckBox);
+            this.debugLoggingGroupBox.Location = new System.Drawing.Point(6, 131);
+            this.debugLoggingGroupBox.Name = "debugLoggingGroupBox";
+            this.debugLoggingGroupBox.Size = new System.Drawing.Size(397, 77);
+            this.debugLoggingGroupBox.TabIndex = 11;
+            this.debugLoggingGroupBox.TabStop = false;
+            this.debugLoggingGroupBox.Text = "Debug logging";
             // 
             // DedicatedServerConfigurationForm
             // 
@@ -837,8 +837,8 @@ namespace MWLLLauncher
             this.advancedSettingsTab.ResumeLayout(false);
             this.remoteManagementGroupBox.ResumeLayout(false);
             this.remoteManagementGroupBox.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.debugLoggingGroupBox.ResumeLayout(false);
+            this.debugLoggingGroupBox.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -910,7 +910,7 @@ namespace MWLLLauncher
         private System.Windows.Forms.ComboBox debugLevelComboBox;
         private System.Windows.Forms.Label logLevelLabel;
         private System.Windows.Forms.ColumnHeader MapName;
-        private System.Windows.Forms.ColumnHeader MapName2;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.ColumnHeader RotationMapName;
+        private System.Windows.Forms.GroupBox debugLoggingGroupBox;
     }
 }

@@ -60,7 +60,7 @@ namespace MWLLLauncher
             if (ServerConfig.DebugLogLevel != null)
             {
                 // DebugLogLevel is 1-based and the combo index is 0-based, so stored level 1
-                // selects "Level 1" at index 0. Line 136 adds the 1 back when saving.
+                // selects "Level 1" at index 0. okButton_Click adds the 1 back when saving.
                 debugLevelComboBox.SelectedIndex = ((int)ServerConfig.DebugLogLevel) - 1;
             }
 
@@ -78,7 +78,7 @@ namespace MWLLLauncher
             }
             // This maps each rule's display text, with spaces removed and lowercased, back to its
             // key. A value of "A B" becomes the lookup key "ab". Rotation entries store the rule
-            // in this compact form, as line 173 writes it.
+            // in this compact form, as addToRotationButton_Click writes it.
             var inverseGameRules = LevelConfiguration.GameRules.ToDictionary(entry => entry.Value.Replace(" ", "").ToLower(), entry => entry.Key);
             foreach (var level in LevelRotationConfig.Levels)
             {
@@ -284,7 +284,7 @@ namespace MWLLLauncher
             }
             // The download URL can only be edited when every selected entry has the same map name.
             // Any other selection clears and disables the box, overriding the enabling done above.
-            if (MapRotationView.SelectedIndices.Cast<object>().Select(index => LevelRotationConfig.Levels[(int)index].Name).Distinct().Count() != 1)
+            if (MapRotationView.SelectedIndices.Cast<int>().Select(index => LevelRotationConfig.Levels[index].Name).Distinct().Count() != 1)
             {
                 downloadUrlTextbox.Enabled = false;
                 downloadUrlTextbox.TextChanged -= MapSettingsChanged;
@@ -323,18 +323,18 @@ namespace MWLLLauncher
         /// </summary>
         private void MoveSelectedItemsInMapRotationView(int newStartIndex)
         {
-            var levelIndicesToBeMoved = new List<LevelDto>();
+            var levelsToBeMoved = new List<LevelDto>();
             var mapNames = new List<string>();
             var selectedIndices = MapRotationView.SelectedIndices.Cast<int>().ToList();
             selectedIndices.Reverse();
             foreach (var index in selectedIndices)
             {
-                levelIndicesToBeMoved.Add(LevelRotationConfig.Levels[index]);
+                levelsToBeMoved.Add(LevelRotationConfig.Levels[index]);
                 LevelRotationConfig.Levels.RemoveAt(index);
                 mapNames.Add(MapRotationView.Items[index].Text);
                 MapRotationView.Items.RemoveAt(index);
             }
-            foreach (var level in levelIndicesToBeMoved)
+            foreach (var level in levelsToBeMoved)
             {
                 LevelRotationConfig.Levels.Insert(newStartIndex, level);
             }
