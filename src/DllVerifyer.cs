@@ -17,21 +17,17 @@ namespace MWLLLauncher
         /// <returns>-1:Error, 0:Release, 1:Debug</returns>
         public int Verifydlls(bool SixtyFourBitMode)
         {
-            String EXEHash = "";
+            String ModFileHash = "";
             String ReleaseHash = "";
             String DebugHash = "";
-
-            String ReleaseHash64 = "";
-            String DebugHash64 = "";
-            String EXEHash64 = "";
 
             using (MD5 md5 = MD5.Create())
             {
                 if (!SixtyFourBitMode)
                 {
-                    using (FileStream EXEstream = File.OpenRead(PathConfig.ModFilePath32))
+                    using (FileStream ModFileStream = File.OpenRead(PathConfig.ModFilePath32))
                     {
-                        EXEHash = BitConverter.ToString(md5.ComputeHash(EXEstream)).Replace("-", string.Empty);
+                        ModFileHash = BitConverter.ToString(md5.ComputeHash(ModFileStream)).Replace("-", string.Empty);
                     }
                     using (FileStream Releasestream = File.OpenRead(PathConfig.ModFileReleasePath32))
                     {
@@ -42,31 +38,31 @@ namespace MWLLLauncher
                         DebugHash = BitConverter.ToString(md5.ComputeHash(Debugstream)).Replace("-", string.Empty);
                     }
 
-                    if (EXEHash == ReleaseHash)
+                    if (ModFileHash == ReleaseHash)
                         return 0;
-                    else if (EXEHash == DebugHash)
+                    else if (ModFileHash == DebugHash)
                         return 1;
                     else
                         return -1;
                 }
                 else
                 {
-                    using (FileStream EXEstream = File.OpenRead(PathConfig.ModFilePath64))
+                    using (FileStream ModFileStream = File.OpenRead(PathConfig.ModFilePath64))
                     {
-                        EXEHash64 = BitConverter.ToString(md5.ComputeHash(EXEstream)).Replace("-", string.Empty);
+                        ModFileHash = BitConverter.ToString(md5.ComputeHash(ModFileStream)).Replace("-", string.Empty);
                     }
                     using (FileStream Releasestream = File.OpenRead(PathConfig.ModFileReleasePath64))
                     {
-                        ReleaseHash64 = BitConverter.ToString(md5.ComputeHash(Releasestream)).Replace("-", string.Empty);
+                        ReleaseHash = BitConverter.ToString(md5.ComputeHash(Releasestream)).Replace("-", string.Empty);
                     }
                     using (FileStream Debugstream = File.OpenRead(PathConfig.ModFileDebugPath64))
                     {
-                        DebugHash64 = BitConverter.ToString(md5.ComputeHash(Debugstream)).Replace("-", string.Empty);
+                        DebugHash = BitConverter.ToString(md5.ComputeHash(Debugstream)).Replace("-", string.Empty);
                     }
 
-                    if (EXEHash64 == ReleaseHash64)
+                    if (ModFileHash == ReleaseHash)
                         return 0;
-                    else if (EXEHash64 == DebugHash64)
+                    else if (ModFileHash == DebugHash)
                         return 1;
                     else
                         return -1;

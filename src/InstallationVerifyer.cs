@@ -43,7 +43,7 @@ namespace MWLLLauncher
                 ++fileIndex;
                 if (worker != null)
                 {
-                    worker.ReportProgress((int)((float)fileIndex / (float)fileHashes.Count * 100.0f));
+                    worker.ReportProgress((int)((float)fileIndex / fileHashes.Count * 100.0f));
                 }
 
                 if ((worker != null) && (worker.CancellationPending))
@@ -59,18 +59,18 @@ namespace MWLLLauncher
 
         private string VerifyHash(KeyValuePair<string, List<string>> fileHash)
         {
-            string myfileFullPath = fileHash.Key;
+            string relativeFilePath = fileHash.Key;
 
-            string fileFullPath = Path.Combine(this.PathConfig.GameBasePath, myfileFullPath);
+            string fileFullPath = Path.Combine(this.PathConfig.GameBasePath, relativeFilePath);
 
             if (!File.Exists(fileFullPath))
             {
-                return string.Format("File not found: {0} .", myfileFullPath) + Environment.NewLine;
+                return string.Format("File not found: {0} .", relativeFilePath) + Environment.NewLine;
             }
 
             String HashCode;
             // Hash the file using MD5
-            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+            using (MD5 md5 = MD5.Create())
             {
                 using (FileStream stream = File.OpenRead(fileFullPath))
                 {
@@ -82,7 +82,7 @@ namespace MWLLLauncher
             {
                 if (!fileHash.Value.Contains(HashCode))
                 {
-                    return string.Format("File is corrupt: {0} .", myfileFullPath) + Environment.NewLine;
+                    return string.Format("File is corrupt: {0} .", relativeFilePath) + Environment.NewLine;
                 }
             }
 
