@@ -94,7 +94,7 @@ namespace MWLLLauncher
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(PathConfig.UserConfigPath));
             }
-            Utils.StartProcess(Configuration.PathConfiguration.Load().ActionMapperPath, "");
+            Utils.StartProcess(PathConfig.ActionMapperPath, "");
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace MWLLLauncher
                     error = true;
                 }
             }
-            else if (sixtyfourBitCheckBox.Checked)
+            else
             {
             	if (!File.Exists(PathConfig.ModFilePath64) || !File.Exists(PathConfig.ModFileReleasePath64) || !File.Exists(PathConfig.ModFileDebugPath64))
                 {
